@@ -6,9 +6,9 @@ using System.ComponentModel;
 
 namespace BelreTro {
     /// <summary>
-    /// Panel with dashed per-side borders that can be dragged around its parent. The mouse and
-    /// resize handlers are not subscribed in this class, and nothing in it sets dragging or
-    /// mouseOffset.
+    /// Panel with dashed per-side borders that can be dragged around its parent. Pressing the mouse
+    /// starts a drag from the press point, and releasing it ends the drag; a resize centres the
+    /// first child label.
     /// </summary>
     public class PanelEx2 : System.Windows.Forms.Panel {
         public Point mouseOffset;
@@ -43,10 +43,13 @@ namespace BelreTro {
 
         }
         public void panel_MouseDown(object sender, MouseEventArgs e) {
+            mouseOffset = new Point(-e.X, -e.Y);
+            dragging = true;
         }
 
         public void panel1_MouseUp(object sender, MouseEventArgs e) {
-            // Releasing the mouse leaves a 1-pixel red dashed border on every side.
+            // Releasing the mouse ends the drag and leaves a 1-pixel red dashed border on every side.
+            dragging = false;
             setBorderStyle(1,1,1,1, Color.Red, Color.Red, Color.Red, Color.Red);
         }
 
@@ -263,6 +266,10 @@ namespace BelreTro {
 
         private void InitializeComponent() {
             this.components = new System.ComponentModel.Container();
+            this.MouseDown += new System.Windows.Forms.MouseEventHandler(this.panel_MouseDown);
+            this.MouseMove += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseMove);
+            this.MouseUp += new System.Windows.Forms.MouseEventHandler(this.panel1_MouseUp);
+            this.Resize += new System.EventHandler(this.panel_Resize);
         }
     }
 }

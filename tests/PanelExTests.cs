@@ -36,5 +36,44 @@ namespace BelreTro.Tests {
                 Assert.All(Enumerable.Range(5, 50), y => Assert.Equal(Color.White.ToArgb(), shot.GetPixel(0, y).ToArgb()));
             }
         }
+        [Fact]
+        public void PanelEx2FollowsTheMouseAndKeepsARedBorderOnRelease() {
+            PanelEx2 panel = new PanelEx2 { Location = new Point(50, 40), Size = new Size(100, 60) };
+            using (Form form = Ui.Show(panel)) {
+                Ui.Raise(panel, "MouseDown", Ui.Mouse(20, 10));
+                Cursor.Position = form.PointToScreen(new Point(130, 90));
+                Ui.Raise(panel, "MouseMove", Ui.Mouse(80, 50));
+                Assert.Equal(new Point(110, 80), panel.Location);
+
+                Ui.Raise(panel, "MouseUp", Ui.Mouse(80, 50));
+                Cursor.Position = form.PointToScreen(new Point(200, 200));
+                Ui.Raise(panel, "MouseMove", Ui.Mouse(150, 160));
+                Assert.Equal(new Point(110, 80), panel.Location);
+                Assert.Equal(1, panel.BorderSize_Left);
+                Assert.Equal(Color.Red, panel.BorderColor_Bottom);
+            }
+        }
+
+        [Fact]
+        public void PanelEx2CentresItsLabelOnResizeWithNoBorderWhileDragging() {
+            PanelEx2 panel = new PanelEx2();
+            Label label = new Label { AutoSize = false, Size = new Size(80, 20) };
+            panel.Controls.Add(label);
+            PanelEx2 empty = new PanelEx2 { Top = 150 };
+            using (Ui.Show(panel, empty)) {
+                panel.Size = new Size(240, 120);
+                Assert.Equal(new Point(80, 50), label.Location);
+                Assert.Equal(2, panel.BorderSize_Top);
+                Assert.Equal(Color.Red, panel.BorderColor_Top);
+
+                panel.dragging = true;
+                panel.Width = 260;
+                Assert.Equal(0, panel.BorderSize_Top);
+
+                empty.Size = new Size(240, 120);
+                Assert.Equal(0, empty.BorderSize_Top);
+                Assert.Equal(Color.Black, empty.BorderColor_Top);
+            }
+        }
     }
 }
