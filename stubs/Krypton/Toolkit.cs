@@ -124,7 +124,6 @@ namespace ComponentFactory.Krypton.Toolkit {
     /// Text is the hosted box's text, and focus given to the control goes on to the hosted box.
     /// </summary>
     public class KryptonInputControl<T> : UserControl where T : Control, new() {
-        // Made before the base constructor runs, which may already read Text.
         private readonly T hosted = new T();
 
         public KryptonInputControl() {
