@@ -254,7 +254,7 @@ namespace BelreTro {
         public static bool checkTextBoxIfEmpty(Control ctl, Control btn) {
             bool isValid = true;
             string ttt = "";
-            Krypton_TextBox_Clear t = new Krypton_TextBox_Clear();
+            Krypton_TextBox_Clear t = null;
             foreach (Control cc in ctl.Controls) {
 
                 if (cc.GetType().Name == "Krypton_TextBox_Clear") {
