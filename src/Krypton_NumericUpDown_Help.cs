@@ -44,6 +44,8 @@ namespace BelreTro {
             this.Name = "";
             this.Enter += new System.EventHandler(this.btnMajor_cd_Clear_Enter);
             this.Leave += new System.EventHandler(this.btnMajor_cd_Clear_Leave);
+            // 控件释放时一并释放提示控件
+            this.Disposed += delegate { ttpSettings.Dispose(); };
 
         }
 
@@ -159,6 +161,8 @@ namespace BelreTro {
             //工具提示的外观样式
             ttpSettings.IsBalloon = true;
             ttpSettings.SetToolTip(this, "清空内容");
+            // 控件释放时一并释放这两个提示控件
+            this.Disposed += delegate { ttpSettings.Dispose(); this.ttpSettings.Dispose(); };
         }
 
         protected override void OnResize(System.EventArgs e) {

@@ -16,6 +16,7 @@ namespace BelreTro.Tests {
                 Assert.Equal("输入数量", Ui.ToolTipOf(box).GetToolTip(box));
                 Assert.True(Ui.ToolTipOf(box).IsBalloon);
             }
+            Assert.Equal("", Ui.ToolTipOf(box).GetToolTip(box));
         }
 
         [Fact]
@@ -44,6 +45,7 @@ namespace BelreTro.Tests {
                 Assert.Equal("请输入姓名", Ui.ToolTipOf(box).GetToolTip(box));
                 Assert.Equal("张三", box.Text);
             }
+            Assert.Equal("", Ui.ToolTipOf(box).GetToolTip(box));
         }
 
         [Fact]
