@@ -91,11 +91,10 @@ namespace BelreTro {
                     // e is relative to the label, so the drag delta is e minus the press point:
                     // pressed at (10,5) and now at (14,9), the label moves by (4,4).
                     this.Location = new Point(this.Location.X + e.X - mouseX, this.Location.Y + e.Y - mouseY);
-                    //边界
-                    waterMark_X = this.Location.X;
-                    waterMark_Y = this.Location.Y;
-
                 }
+                //边界
+                waterMark_X = this.Location.X;
+                waterMark_Y = this.Location.Y;
 
             }
         }

@@ -39,7 +39,7 @@ namespace BelreTro.Tests {
 
                 Assert.Equal(new[] { warning }, Ui.MessagesDuring(() => Ui.Raise(label, "MouseMove", Ui.Mouse(30, 30))));
                 Assert.Equal(new Point(snappedX, snappedY), label.Location);
-                Assert.Equal(0, label.waterMark_X);
+                Assert.Equal(new Point(snappedX, snappedY), new Point(label.waterMark_X, label.waterMark_Y));
             }
         }
     }
