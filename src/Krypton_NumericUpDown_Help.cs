@@ -149,20 +149,20 @@ namespace BelreTro {
             this.Leave += new System.EventHandler(this.btnMajor_cd_Clear_Leave);
 
             /*设置tip控件的属性*/
-            ToolTip ttpSettings = new System.Windows.Forms.ToolTip();
+            ToolTip ttpClear = new System.Windows.Forms.ToolTip();
             //信息提示框首次出现的延迟时间.
-            ttpSettings.InitialDelay = 200;
+            ttpClear.InitialDelay = 200;
             //提示信息的可见时间，即信息提示框保留在窗体上的时间(以毫秒为单位)，默认为5000。
-            ttpSettings.AutoPopDelay = 10000;
+            ttpClear.AutoPopDelay = 10000;
             //信息提示框再次出现所需的时间，以毫秒为单位，默认值为100。
-            ttpSettings.ReshowDelay = 200;
+            ttpClear.ReshowDelay = 200;
             //控制无论所关联的父控件是否处于活动状态，是否显示工具提示。true 则工具提示无论所关联的父控件是否处于活动状态都显示，默认值为false。
-            ttpSettings.ShowAlways = true;
+            ttpClear.ShowAlways = true;
             //工具提示的外观样式
-            ttpSettings.IsBalloon = true;
-            ttpSettings.SetToolTip(this, "清空内容");
+            ttpClear.IsBalloon = true;
+            ttpClear.SetToolTip(this, "清空内容");
             // 控件释放时一并释放这两个提示控件
-            this.Disposed += delegate { ttpSettings.Dispose(); this.ttpSettings.Dispose(); };
+            this.Disposed += delegate { ttpClear.Dispose(); ttpSettings.Dispose(); };
         }
 
         protected override void OnResize(System.EventArgs e) {
