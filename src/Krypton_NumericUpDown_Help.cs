@@ -72,10 +72,9 @@ namespace BelreTro {
                 ttpSettings.ShowAlways = true;
                 //工具提示的外观样式
                 ttpSettings.IsBalloon = true;
-                string TTT = _TipMessage;
                 // SetToolTip replaces the text this ToolTip holds for the control, so repeated
                 // resizes update one tooltip rather than adding more.
-                ttpSettings.SetToolTip(this, TTT);
+                ttpSettings.SetToolTip(this, _TipMessage);
             }
             this.Invalidate();
         }
@@ -182,8 +181,7 @@ namespace BelreTro {
                 ttpSettings.ShowAlways = true;
                 //工具提示的外观样式
                 ttpSettings.IsBalloon = true;
-                string TTT = _TipMessage;
-                ttpSettings.SetToolTip(this, TTT);
+                ttpSettings.SetToolTip(this, _TipMessage);
             }
             this.Invalidate();
         }
