@@ -255,21 +255,21 @@ namespace BelreTro {
         /// </summary>
         public static bool checkTextBoxIfEmpty(Control ctl, Control btn) {
             bool isValid = true;
-            string ttt = "";
-            Krypton_TextBox_Clear t = null;
+            string message = "";
+            Krypton_TextBox_Clear lastEmptyBox = null;
             foreach (Control cc in ctl.Controls) {
 
                 if (cc.GetType().Name == "Krypton_TextBox_Clear") {
                     if (((Krypton_TextBox_Clear)cc).EmptyTip.Length > 0) {
                         if (cc.Text.Trim().Length == 0 || ((Krypton_TextBox_Clear)cc).EmptyTip == cc.Text.Trim()) {
                             // The message shows the prompt of the first empty box found.
-                            if (ttt.Trim().Length == 0)
-                                ttt = ((Krypton_TextBox_Clear)cc).EmptyTip;
+                            if (message.Trim().Length == 0)
+                                message = ((Krypton_TextBox_Clear)cc).EmptyTip;
                             isValid = false;
                             // Focus moves to each empty box in turn and ends on the last one,
                             // unless btn is given, which takes focus afterwards.
                             cc.Focus();
-                            t = (Krypton_TextBox_Clear)cc;
+                            lastEmptyBox = (Krypton_TextBox_Clear)cc;
                         }
                     }
                 }
@@ -278,11 +278,11 @@ namespace BelreTro {
                         if (cc1.GetType().Name == "Krypton_TextBox_Clear") {
                             if (((Krypton_TextBox_Clear)cc1).EmptyTip.Length > 0) {
                                 if (cc1.Text.Trim().Length == 0 || ((Krypton_TextBox_Clear)cc1).EmptyTip == cc1.Text.Trim()) {
-                                    if (ttt.Trim().Length == 0)
-                                        ttt = ((Krypton_TextBox_Clear)cc1).EmptyTip;
+                                    if (message.Trim().Length == 0)
+                                        message = ((Krypton_TextBox_Clear)cc1).EmptyTip;
                                     isValid = false;
                                     cc1.Focus();
-                                    t = (Krypton_TextBox_Clear)cc1;
+                                    lastEmptyBox = (Krypton_TextBox_Clear)cc1;
                                 }
                             }
                         }
@@ -293,12 +293,12 @@ namespace BelreTro {
 
             if (btn != null)
                 btn.Focus();
-            if (t != null) {
+            if (lastEmptyBox != null) {
                 if (isValid == false) {
                     // The message appears only when the last empty box has a Name. The constructor
                     // sets Name to empty, so each box needs one assigned.
-                    if (t.Name.Length > 0) {
-                        MessageBox.Show(ttt, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
+                    if (lastEmptyBox.Name.Length > 0) {
+                        MessageBox.Show(message, "提示", MessageBoxButtons.OK, MessageBoxIcon.Exclamation);
                     }
                 }
             }
