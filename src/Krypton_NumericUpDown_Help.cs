@@ -344,20 +344,20 @@ namespace BelreTro {
     /// </summary>
     public class Krypton_TextBox_Search : ComponentFactory.Krypton.Toolkit.KryptonTextBox {
 
-        ButtonSpecAny btnClear = new ButtonSpecAny();
+        ButtonSpecAny btnSearch = new ButtonSpecAny();
         private string _EmptyTip = string.Empty;
 
         public Krypton_TextBox_Search() {
             // Create the TextBox button
-            btnClear.Image = global::BelreTro.Properties.Resources.search_minus;
-            btnClear.Style = PaletteButtonStyle.Standalone;
-            btnClear.Type = PaletteButtonSpecStyle.Close;
-            btnClear.UniqueName = "24778307B8B24E11848DD784B9E56557";
+            btnSearch.Image = global::BelreTro.Properties.Resources.search_minus;
+            btnSearch.Style = PaletteButtonStyle.Standalone;
+            btnSearch.Type = PaletteButtonSpecStyle.Close;
+            btnSearch.UniqueName = "24778307B8B24E11848DD784B9E56557";
 
             // Hook into the button click event
-            btnClear.Click += new EventHandler(btnMajor_cd_Clear_Click);
+            btnSearch.Click += new EventHandler(btnMajor_cd_Clear_Click);
             // Add the button to the TextBox
-            ButtonSpecs.AddRange(new ButtonSpecAny[] { btnClear });
+            ButtonSpecs.AddRange(new ButtonSpecAny[] { btnSearch });
 
             // Default the extra size
             Size = new System.Drawing.Size(181, 26);
