@@ -31,11 +31,11 @@ namespace BelreTro {
             Size = new System.Drawing.Size(181, 26);
 
             // Give a rectangle border to the Textbox
-            StateCommon.Border.DrawBorders = ((PaletteDrawBorders)(((((PaletteDrawBorders.Top |
-            PaletteDrawBorders.Bottom)
-            | PaletteDrawBorders.Left)
-            | PaletteDrawBorders.Right)
-            | PaletteDrawBorders.None)));
+            StateCommon.Border.DrawBorders = PaletteDrawBorders.Top |
+            PaletteDrawBorders.Bottom
+            | PaletteDrawBorders.Left
+            | PaletteDrawBorders.Right
+            | PaletteDrawBorders.None;
 
             // Give the TextBox some more internal padding to make it easier to click in
             StateCommon.Content.Padding = new Padding(4);
@@ -133,11 +133,11 @@ namespace BelreTro {
             Size = new System.Drawing.Size(181, 26);
 
             // Give a rectangle border to the Textbox
-            StateCommon.Border.DrawBorders = ((PaletteDrawBorders)(((((PaletteDrawBorders.Top |
-            PaletteDrawBorders.Bottom)
-            | PaletteDrawBorders.Left)
-            | PaletteDrawBorders.Right)
-            | PaletteDrawBorders.None)));
+            StateCommon.Border.DrawBorders = PaletteDrawBorders.Top |
+            PaletteDrawBorders.Bottom
+            | PaletteDrawBorders.Left
+            | PaletteDrawBorders.Right
+            | PaletteDrawBorders.None;
 
             // Give the TextBox some more internal padding to make it easier to click in
             StateCommon.Content.Padding = new Padding(4);
@@ -363,11 +363,11 @@ namespace BelreTro {
             Size = new System.Drawing.Size(181, 26);
 
             // Give a rectangle border to the Textbox
-            StateCommon.Border.DrawBorders = ((PaletteDrawBorders)(((((PaletteDrawBorders.Top |
-            PaletteDrawBorders.Bottom)
-            | PaletteDrawBorders.Left)
-            | PaletteDrawBorders.Right)
-            | PaletteDrawBorders.None)));
+            StateCommon.Border.DrawBorders = PaletteDrawBorders.Top |
+            PaletteDrawBorders.Bottom
+            | PaletteDrawBorders.Left
+            | PaletteDrawBorders.Right
+            | PaletteDrawBorders.None;
 
             // Give the TextBox some more internal padding to make it easier to click in
             StateCommon.Content.Padding = new Padding(4);
