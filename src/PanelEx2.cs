@@ -31,10 +31,10 @@ namespace BelreTro {
         /// Widths come first, then colors, each in the order left, top, right, bottom. Every setter
         /// invalidates, and the eight requests merge into one repaint.
         /// </summary>
-        public void setBorderStyle(int leftW,int topW,int ringhtW,int bottomW,Color leftClr,Color topClr,Color rightClr,Color bottomClr) {
+        public void setBorderStyle(int leftW,int topW,int rightW,int bottomW,Color leftClr,Color topClr,Color rightClr,Color bottomClr) {
             this.BorderSize_Left = leftW;
             this.BorderSize_Top = topW;
-            this.BorderSize_Right = ringhtW;
+            this.BorderSize_Right = rightW;
             this.BorderSize_Bottom = bottomW;
             this.BorderColor_Left = leftClr;
             this.BorderColor_Top = topClr;
