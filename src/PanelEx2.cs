@@ -76,9 +76,9 @@ namespace BelreTro {
             PanelEx2 p = (PanelEx2)sender;
             if (p.Controls.Count == 0)
                 return;
-            Label temp = (Label)p.Controls[0];
-            temp.Left = (p.Width - temp.Width) / 2;
-            temp.Top = (p.Height - temp.Height) / 2;
+            Label label = (Label)p.Controls[0];
+            label.Left = (p.Width - label.Width) / 2;
+            label.Top = (p.Height - label.Height) / 2;
             if (dragging) {
                 p.setBorderStyle(0, 0, 0, 0,Color.Red,Color.Red,Color.Red,Color.Red );
             } else {
